@@ -1,0 +1,73 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using Random = UnityEngine.Random;
+
+/// <summary>
+/// Makes this object follow the object tagged "Player", copying its position every frame.
+/// </summary>
+[Serializable]
+public class ParentiadorSemY : MonoBehaviour
+{
+    public Transform target;
+
+    public bool rot1;
+
+    public bool rot11;
+
+    public bool rot111;
+
+    public virtual void Start()
+    {
+        // Needs a "Player"-tagged object already in the scene at Start. Otherwise target is null
+        // and Update throws.
+        target = GameObject.FindWithTag("Player").transform;
+    }
+
+    public virtual void Update()
+    {
+        var targetX = target.transform.position.x;
+        var positionX = gameObject.transform.position;
+        positionX.x = targetX;
+        gameObject.transform.position = positionX;
+        var targetZ = target.transform.position.z;
+        var positionZ = gameObject.transform.position;
+        positionZ.z = targetZ;
+        gameObject.transform.position = positionZ;
+
+        var targetY = target.transform.position.y;
+        var positionY = gameObject.transform.position;
+        positionY.y = targetY;
+        gameObject.transform.position = positionY;
+
+        // These flags copy single quaternion components, not Euler angles. Mixing components from
+        // two rotations does not give a rotation about one axis.
+        if (rot1)
+        {
+            var rotationX = target.transform.rotation.x;
+            var rotation = gameObject.transform.rotation;
+            rotation.x = rotationX;
+            gameObject.transform.rotation = rotation;
+        }
+
+        if (rot11)
+        {
+            var rotationY = target.transform.rotation.y;
+            var rotation = gameObject.transform.rotation;
+            rotation.y = rotationY;
+            gameObject.transform.rotation = rotation;
+        }
+
+        if (rot111)
+        {
+            var rotationZ = target.transform.rotation.z;
+            var rotation = gameObject.transform.rotation;
+            rotation.z = rotationZ;
+            gameObject.transform.rotation = rotation;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
