@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Hasu : MonoBehaviour {
+	
+	public float energia;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Koga : MonoBehaviour {
+	
+	public float energia;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Kura : MonoBehaviour {
+	
+	public float energia;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Sawai : MonoBehaviour {
+	
+	public float energia;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Shida : MonoBehaviour {
+	
+	public float energia;
+}

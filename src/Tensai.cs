@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Tensai : MonoBehaviour {
+	
+	public float energia;
+}

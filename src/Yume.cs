@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Yume : MonoBehaviour {
+	
+	public float energia;
+}
