@@ -1,0 +1,31 @@
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts from an empty engine with the example's scenes registered, and plays them as a player would.
+public abstract class Play
+{
+	protected Play()
+	{
+		Engine.Reset();
+		Scenes.Register();
+	}
+
+	protected static void Load(string level)
+	{
+		Application.LoadLevel(level);
+		Engine.Frame();
+	}
+
+	protected static T Find<T>(string name) where T : Component
+	{
+		return (T)GameObject.Find(name).GetComponent(typeof(T));
+	}
+
+	protected static void Click(string name)
+	{
+		Rect r = Engine.PixelRect(Find<GUIElement>(name));
+		Engine.Click(r.x + r.width / 2, r.y + r.height / 2);
+	}
+}
