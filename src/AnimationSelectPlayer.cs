@@ -26,7 +26,7 @@ public class AnimationSelectPlayer : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Clicking an object tagged "Player" lets the mouse spin it by horizontal position; on release
+	/// Clicking an object tagged "Player" lets the mouse spin it by the horizontal distance dragged; on release
 	/// this object eases back to its starting rotation.
 	/// </summary>
 	public virtual void Update()
@@ -58,9 +58,9 @@ public class AnimationSelectPlayer : MonoBehaviour
 		}
 		if (connectedToMouse == ab)
 		{
-			// The yaw is the raw mouse x in pixels, negated, so a 90-pixel move turns the model 90
-			// degrees.
-			objconected.transform.localEulerAngles = -new Vector3(0, Input.mousePosition.x, 0f);
+			// The yaw is the mouse x distance dragged since the press, in pixels, negated, so a 90-pixel
+			// drag turns the model 90 degrees.
+			objconected.transform.localEulerAngles = -new Vector3(0, Input.mousePosition.x - originalMouseX, 0f);
 		}
 		if (!connectedToMouse)
 		{
