@@ -16,7 +16,7 @@ public class Score : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        inimigosmortos = PlayerPrefs.GetInt("enemiesmortos");
+        inimigosmortos = PlayerPrefs.GetInt("inimigosmortos");
         Highinimigosmortos = PlayerPrefs.GetInt("High");
         // The label shows the best as it was before this run is counted.
         Highinimigosmortoscontador.text = Highinimigosmortos.ToString("0");

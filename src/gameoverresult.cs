@@ -20,7 +20,7 @@ public class GameOverResult : MonoBehaviour {
 	void Update () 
 	{
 		// Read each frame, so a record is saved again on every frame the result exceeds the best.
-		result = PlayerPrefs.GetInt("enemiesmortos");
+		result = PlayerPrefs.GetInt("inimigosmortos");
 		resulttext.text = result.ToString("0");
 		
 		if (result > MaxResult) 
