@@ -13,11 +13,12 @@ public class Audiolooptimes : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-	// While audioplay is true, Play is called every frame, restarting the clip each time.
+	// Each loop() has the clip played once: audioplay is cleared as soon as Play is called.
 	if(audioplay == true)
 	
 	{
 		Audio.Play();
+		audioplay = false;
 	}
 
 	}

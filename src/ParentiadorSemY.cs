@@ -4,7 +4,7 @@ using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
 
 /// <summary>
-/// Makes this object follow the object tagged "Player", copying its position every frame.
+/// Makes this object follow the object tagged "Player", copying its x and z every frame and keeping its own y.
 /// </summary>
 [Serializable]
 public class ParentiadorSemY : MonoBehaviour
@@ -34,11 +34,6 @@ public class ParentiadorSemY : MonoBehaviour
         var positionZ = gameObject.transform.position;
         positionZ.z = targetZ;
         gameObject.transform.position = positionZ;
-
-        var targetY = target.transform.position.y;
-        var positionY = gameObject.transform.position;
-        positionY.y = targetY;
-        gameObject.transform.position = positionY;
 
         // These flags copy single quaternion components, not Euler angles. Mixing components from
         // two rotations does not give a rotation about one axis.

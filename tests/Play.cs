@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -21,6 +22,11 @@ public abstract class Play
 	protected static T Find<T>(string name) where T : Component
 	{
 		return (T)GameObject.Find(name).GetComponent(typeof(T));
+	}
+
+	protected static int Count(string name)
+	{
+		return Engine.Objects.Count(g => g.name == name);
 	}
 
 	protected static void Click(string name)

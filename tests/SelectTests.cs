@@ -4,8 +4,6 @@ using Xunit;
 
 public class SelectTests : Play
 {
-	static int Count(string name) { return Engine.Objects.Count(g => g.name == name); }
-
 	[Fact]
 	public void SelectPSavesOnlyOpenCharactersAndShowsPriceOfLockedOnes()
 	{
