@@ -46,8 +46,9 @@ public static class Scenes
 			GUITexture link = Button(tabs[n - 1] + "Link", 10, 1100 - n * 100);
 			link.transform.position = new Vector3(-0.155f, 0, 0);
 			menu.MoverGuiB[n] = link.gameObject;
-			(n == 1 ? menu.Facebook : n == 2 ? menu.YouTube : menu.Twitter)[1] = tab;
-			(n == 1 ? menu.Facebook : n == 2 ? menu.YouTube : menu.Twitter)[2] = link;
+			GUITexture[] buttons = n == 1 ? menu.Facebook : n == 2 ? menu.YouTube : menu.Twitter;
+			buttons[1] = tab;
+			buttons[2] = link;
 		}
 		menu.Speed = 5;
 		menu.Close = Button("Close", 620, 1180);
