@@ -32,7 +32,7 @@ while (!Engine.Quit && (line = Console.ReadLine()) != null)
 
 static void Show()
 {
-	foreach (GameObject g in Engine.Objects.Where(o => o.active).ToList())
+	foreach (GameObject g in Engine.Live().ToList())
 	{
 		string text = g.name + " at " + g.transform.position;
 		if (g.GetComponent(typeof(GUIElement)) is GUIElement element)

@@ -1,5 +1,6 @@
 // The host's part in place of the scene files, which are not here: each level's objects, their scripts and
 // the inspector fields those scripts read. Textures are blank placeholders that carry only a name.
+using System.Linq;
 using UnityEngine;
 
 public static class Scenes
@@ -22,6 +23,7 @@ public static class Scenes
 	{
 		T element = Script<T>(name);
 		element.pixelInset = new Rect(x, y, width, height);
+		element.transform.localScale = new Vector3(0, 0, 0);
 		if (element is GUITexture texture) texture.texture = Blank(name);
 		return element;
 	}
@@ -62,8 +64,8 @@ public static class Scenes
 		menu2.limitposMax = 0.7f;
 		menu2.limitposMin = 1;
 		menu2.ButtonPlus = Button("Plus", 160, 200);
-		menu2.MoveObject[0] = Button("PlusPanel", 260, 700, 200, 200).gameObject;
-		menu2.MoveObject[0].transform.localScale = new Vector3(0, 0, 0);
+		menu2.MoveObject[0] = Button("PlusPanel", 0, 0, 0, 0).gameObject;
+		menu2.MoveObject[0].transform.position = new Vector3(0.5f, 0.5f, 0);
 		menu2.limitSizeMax = 1;
 		menu2.limitSizeMin = 0;
 		menu2.ButtonNinjas = Button("Ninjas", 280, 200);
@@ -197,6 +199,7 @@ public static class Scenes
 		HeartTexture full = heart.AddComponent<HeartTexture>();
 		full.HeartGUI = heart.AddComponent<GUITexture>();
 		full.HeartGUI.pixelInset = new Rect(0, 0, 32, 32);
+		heart.transform.localScale = new Vector3(0, 0, 0);
 		full.acl[0] = Blank("HeartEmpty");
 		full.acl[1] = Blank("HeartFull");
 		full.cheio = 1;
@@ -214,6 +217,7 @@ public static class Scenes
 		GameOver gameOver = Script<GameOver>("GameOver");
 		gameOver.tim = 1;
 		gameOver.gameoverObj = new GameObject("GameOverScreen") { active = false };
+		int shown = Engine.Objects.Count;
 		GameOverResult result = gameOver.gameoverObj.AddComponent<GameOverResult>();
 		result.resulttext = Gui<GUIText>("ResultText", 260, 800, 200, 60);
 		result.NewRecord = Gui<GUITexture>("NewRecord", 260, 880, 200, 60);
@@ -223,5 +227,7 @@ public static class Scenes
 		GameOverButtons buttons = gameOver.gameoverObj.AddComponent<GameOverButtons>();
 		buttons.menu = Button("MenuButton", 160, 400, 160);
 		buttons.play = Button("PlayButton", 400, 400, 160);
+		// The labels and buttons made since stand under GameOverScreen, shown when the round ends.
+		foreach (GameObject g in Engine.Objects.Skip(shown)) g.transform.parent = gameOver.gameoverObj.transform;
 	}
 }

@@ -106,6 +106,7 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
 		public Vector3 localScale = new Vector3(1, 1, 1);
+		public Transform parent;
 
 		public Vector3 localEulerAngles { set { rotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation.Rotate(new Vector3(0, 0, 1)); } }
@@ -124,7 +125,7 @@ namespace UnityEngine
 		public bool HitTest(Vector3 screenPoint)
 		{
 			Rect r = Engine.PixelRect(this);
-			return screenPoint.x >= r.x && screenPoint.x < r.x + r.width && screenPoint.y >= r.y && screenPoint.y < r.y + r.height;
+			return Engine.Standing(transform.parent) && screenPoint.x >= r.x && screenPoint.x < r.x + r.width && screenPoint.y >= r.y && screenPoint.y < r.y + r.height;
 		}
 	}
 
