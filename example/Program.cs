@@ -37,11 +37,22 @@ static void Show()
 		string text = g.name + " at " + g.transform.position;
 		if (g.GetComponent(typeof(GUIElement)) is GUIElement element)
 		{
-			Rect r = Engine.PixelRect(element);
-			text += " rect " + r.x + " " + r.y + " " + r.width + " " + r.height;
+			text += " rect " + Pixels(Engine.PixelRect(element));
 			if (element is GUIText label) text += " text " + label.text;
-			if (element is GUITexture picture && picture.texture) text += " texture " + picture.texture.name;
+			if (element is GUITexture picture) text += (picture.texture ? " texture " + picture.texture.name : "") + " alpha " + Math.Round(picture.color.a, 3);
+		}
+		else
+		{
+			Vector3 forward = g.transform.forward;
+			text += " yaw " + Math.Round(Math.Atan2(forward.x, forward.z) * 180 / Math.PI, 1);
 		}
 		Console.WriteLine(text);
 	}
+	foreach ((Rect rect, Texture texture) in Engine.Drawn)
+		Console.WriteLine("drawn " + (texture ? texture.name : "") + " rect " + Pixels(rect));
+}
+
+static string Pixels(Rect r)
+{
+	return Math.Round(r.x, 2) + " " + Math.Round(r.y, 2) + " " + Math.Round(r.width, 2) + " " + Math.Round(r.height, 2);
 }
