@@ -79,6 +79,8 @@ public static class Scenes
 		social.facebookicon = Button("FacebookIcon", 160, 40);
 		social.twittericon = Button("TwitterIcon", 280, 40);
 		social.aladoicon = Button("StoreIcon", 400, 40);
+
+		Script<Score>("Score").Highinimigosmortoscontador = Gui<GUIText>("BestScore", 260, 1100, 200, 60);
 	}
 
 	// The model shown on the select screens: it can be grabbed and turned.

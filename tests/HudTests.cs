@@ -92,6 +92,19 @@ public class HudTests : Play
 	}
 
 	[Fact]
+	public void TheMenuShowsTheBestAfterARound()
+	{
+		PlayerPrefs.SetInt("High", 4);
+		Load("testes");
+		Engine.Frame();
+		PlayerPrefs.SetInt("inimigosmortos", 7);
+		EndRound();
+		Click("MenuButton");
+		Engine.Frame();
+		Assert.Equal("7", Find<GUIText>("BestScore").text);
+	}
+
+	[Fact]
 	public void FadeClearsTheScreenAndDarkensItAgainWhenAsked()
 	{
 		Load("testes");
