@@ -118,9 +118,6 @@ public static class Scenes
 	{
 		SelectP select = Script<SelectP>("SelectP");
 		SelectAppearP appear = Script<SelectAppearP>("SelectAppearP");
-		appear.buttons = new GUITexture[9];
-		appear.selected = new bool[9];
-		appear.SelecCharacter = new GameObject[9];
 		for (int n = 1; n <= 9; n++)
 		{
 			select.Player[n] = Portrait(n, 60 + (n - 1) % 3 * 220, 900 - (n - 1) / 3 * 220, 180, select.Texturafechado, select.TexturaAberto);
@@ -159,9 +156,6 @@ public static class Scenes
 
 		SelectUnlockP portraits = Script<SelectUnlockP>("SelectUnlockP");
 		SlectApper apper = Script<SlectApper>("SlectApper");
-		apper.buttons = new GUITexture[7];
-		apper.selected = new bool[7];
-		apper.SelecCharacter = new GameObject[7];
 		apper.buttons[0] = Button("Portrait0", 40, 560, 140, 140);
 		apper.SelecCharacter[0] = Preview(0);
 		for (int n = 1; n <= 6; n++)

@@ -9,7 +9,7 @@ using UnityEngine;
 [Serializable]
 public class SelectAppearP : MonoBehaviour
 {
-	public GUITexture[] buttons = new GUITexture[6];
+	public GUITexture[] buttons = new GUITexture[9];
 	
 	public GameObject target;
 	
@@ -17,9 +17,9 @@ public class SelectAppearP : MonoBehaviour
 	
 	public GameObject explosion;
 	
-	public GameObject[] SelecCharacter = new GameObject[6];
+	public GameObject[] SelecCharacter = new GameObject[9];
 	
-	public bool[] selected = new bool[6];
+	public bool[] selected = new bool[9];
 	
 	public GameObject player;
 	

@@ -12,7 +12,7 @@ using Random = UnityEngine.Random;
 [Serializable]
 public class SlectApper : MonoBehaviour
 {
-    public GUITexture[] buttons = new GUITexture[6];
+    public GUITexture[] buttons = new GUITexture[7];
 
     public Texture[] bBlack = new Texture[6];
 
@@ -24,9 +24,9 @@ public class SlectApper : MonoBehaviour
 
 
     public GameObject explosion;
-    public GameObject[] SelecCharacter = new GameObject[6];
+    public GameObject[] SelecCharacter = new GameObject[7];
 
-    public bool[] selected = new bool[6];
+    public bool[] selected = new bool[7];
 
     public GameObject player;
 

@@ -49,6 +49,9 @@ public class SelectTests : Play
 		Engine.Run(1);
 		Assert.Equal(new[] { 1, 0, 2 }, new[] { Count("Preview5(Clone)"), Count("Preview6(Clone)"), Count("Explosion(Clone)") });
 		Assert.Equal(new Vector3(0, -4, 0), GameObject.Find("Preview5(Clone)").transform.position);
+		Click("Portrait9");
+		Engine.Run(1);
+		Assert.Equal(1, Count("Preview9(Clone)"));
 	}
 
 	[Fact]
@@ -63,6 +66,10 @@ public class SelectTests : Play
 		Engine.Run(1);
 		Assert.Equal(4, PlayerPrefs.GetInt("PlayerSelecionado"));
 		Assert.Equal(new[] { 0, 1 }, new[] { Count("Preview0(Clone)"), Count("Preview4(Clone)") });
+		Click("Portrait6");
+		Engine.Run(1);
+		Assert.Equal(6, PlayerPrefs.GetInt("PlayerSelecionado"));
+		Assert.Equal(1, Count("Preview6(Clone)"));
 	}
 
 	[Fact]
