@@ -27,6 +27,10 @@ public class HeartSystem : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
+		// The hearts are found 0.1 seconds after Start; until then there is none to update.
+		if(HeartsCont[2] == null)
+			return;
+		
 		// vida must stay between 0 and 3 to index HeartsCont.
 		vida = PlayerPrefs.GetInt("VIDA");
 		
