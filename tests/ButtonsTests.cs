@@ -21,8 +21,7 @@ public class ButtonsTests : Play
 	{
 		Load("testes");
 		Engine.Frame();
-		Object.Destroy(GameObject.FindWithTag("Player"));
-		Engine.Run(1.5f);
+		EndRound();
 		Assert.Equal(0.5f, Time.timeScale);
 		Click(button);
 		Assert.Equal("level " + level, Engine.Shown.Last());

@@ -4,12 +4,6 @@ using Xunit;
 
 public class HudTests : Play
 {
-	static void EndRound()
-	{
-		Object.Destroy(GameObject.FindWithTag("Player"));
-		Engine.Run(1.5f);
-	}
-
 	[Fact]
 	public void EnergyBarFollowsTheSelectedCharacterAndFindsANewOne()
 	{

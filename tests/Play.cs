@@ -29,6 +29,13 @@ public abstract class Play
 		return Engine.Objects.Count(g => g.name == name);
 	}
 
+	// The player is gone, and the game-over screen has had time to show.
+	protected static void EndRound()
+	{
+		Object.Destroy(GameObject.FindWithTag("Player"));
+		Engine.Run(1.5f);
+	}
+
 	protected static void Click(string name)
 	{
 		Rect r = Engine.PixelRect(Find<GUIElement>(name));
