@@ -31,7 +31,6 @@ public class AnimationSelectPlayer : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool ab = true;
 		float a = 0;
 		RaycastHit hit = new RaycastHit();
 		Ray r = Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -56,7 +55,7 @@ public class AnimationSelectPlayer : MonoBehaviour
 			connectedToMouse = false;
 			objconected = null;
 		}
-		if (connectedToMouse == ab)
+		if (connectedToMouse)
 		{
 			// The yaw is the mouse x distance dragged since the press, in pixels, negated, so a 90-pixel
 			// drag turns the model 90 degrees.

@@ -21,10 +21,8 @@ public class GameOver : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		bool finds = bool.Parse("true");	
-		
 		// find becomes false once game over is shown, stopping further player searches.
-		if(Player == null && find == finds)
+		if(Player == null && find)
 			Player = GameObject.FindGameObjectWithTag("Player");
 		
 			tim = tim - Time.deltaTime;

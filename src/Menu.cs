@@ -28,9 +28,7 @@ public class Menu : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		// vi is always true; clicking the tab flips its panel between shown and hidden.
-		bool vi = bool.Parse("true");
-			
+		// Clicking a tab flips its panel between shown and hidden.
 		//Folder Facebook
 		if(Input.GetMouseButtonDown(0)&& Facebook[1].HitTest(Input.mousePosition) && show[1] == false)
 		{	
@@ -38,7 +36,7 @@ public class Menu : MonoBehaviour {
 			// YouTube and Twitter.
 			show[1] = true;
 		} 
-		else if(Input.GetMouseButtonDown(0)&& Facebook[1].HitTest(Input.mousePosition) && show[1] == vi)
+		else if(Input.GetMouseButtonDown(0)&& Facebook[1].HitTest(Input.mousePosition) && show[1] == true)
 		{	
 			show[1] = false;
 		} 		
@@ -48,7 +46,7 @@ public class Menu : MonoBehaviour {
 		{	
 			show[2] = true;
 		} 
-		else if(Input.GetMouseButtonDown(0)&& YouTube[1].HitTest(Input.mousePosition) && show[2] == vi)
+		else if(Input.GetMouseButtonDown(0)&& YouTube[1].HitTest(Input.mousePosition) && show[2] == true)
 		{	
 			show[2] = false;
 		} 
@@ -58,7 +56,7 @@ public class Menu : MonoBehaviour {
 		{	
 			show[3] = true;
 		} 
-		else if(Input.GetMouseButtonDown(0)&& Twitter[1].HitTest(Input.mousePosition) && show[3] == vi)
+		else if(Input.GetMouseButtonDown(0)&& Twitter[1].HitTest(Input.mousePosition) && show[3] == true)
 		{	
 			show[3] = false;
 		} 

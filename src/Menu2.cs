@@ -40,7 +40,6 @@ public class Menu2 : MonoBehaviour
 
     public virtual void Update()
     {
-        var isTrue = true;
         // A tap while the panel is hidden shows it. The else branch keeps the same tap from hiding
         // it again in this frame.
         if (Input.GetMouseButtonDown(0) && ButtonWeapons.HitTest(Input.mousePosition) && !showweapon)
@@ -50,7 +49,7 @@ public class Menu2 : MonoBehaviour
         }
         else
         {
-            if (Input.GetMouseButtonDown(0) && ButtonWeapons.HitTest(Input.mousePosition) && showweapon == isTrue)
+            if (Input.GetMouseButtonDown(0) && ButtonWeapons.HitTest(Input.mousePosition) && showweapon)
             {
                 Sound.Play();
                 showweapon = false;
@@ -101,7 +100,7 @@ public class Menu2 : MonoBehaviour
         }
         else
         {
-            if (Input.GetMouseButtonDown(0) && ButtonPlus.HitTest(Input.mousePosition) && show == isTrue)
+            if (Input.GetMouseButtonDown(0) && ButtonPlus.HitTest(Input.mousePosition) && show)
             {
                 Sound.Play();
                 show = false;

@@ -46,7 +46,6 @@ public class PlayerUnlock : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool aa = true;
 		// Flags are re-read every frame so unlocks made elsewhere hide the matching price text.
 		PlayerAberto[2] = PlayerPrefs.GetInt("PlayerLocked2");
 		PlayerAberto[3] = PlayerPrefs.GetInt("PlayerLocked3");
@@ -92,7 +91,7 @@ public class PlayerUnlock : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(0) && Players[2].HitTest(Input.mousePosition))
 		{
-			if (Players[2].active == aa)
+			if (Players[2].active)
 			{
 				// A balance exactly equal to the price is enough and leaves zero coins.
 				if (dinheiro >= PlayerPrice[2])
@@ -109,7 +108,7 @@ public class PlayerUnlock : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(0) && Players[3].HitTest(Input.mousePosition))
 		{
-			if (Players[3].active == aa)
+			if (Players[3].active)
 			{
 				if (dinheiro >= PlayerPrice[3])
 				{
@@ -123,7 +122,7 @@ public class PlayerUnlock : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(0) && Players[4].HitTest(Input.mousePosition))
 		{
-			if (Players[4].active == aa)
+			if (Players[4].active)
 			{
 				if (dinheiro >= PlayerPrice[4])
 				{
@@ -137,7 +136,7 @@ public class PlayerUnlock : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(0) && Players[5].HitTest(Input.mousePosition))
 		{
-			if (Players[5].active == aa)
+			if (Players[5].active)
 			{
 				if (dinheiro >= PlayerPrice[5])
 				{
@@ -151,7 +150,7 @@ public class PlayerUnlock : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(0) && Players[6].HitTest(Input.mousePosition))
 		{
-			if (Players[6].active == aa)
+			if (Players[6].active)
 			{
 				if (dinheiro >= PlayerPrice[6])
 				{
@@ -165,7 +164,7 @@ public class PlayerUnlock : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(0) && Players[7].HitTest(Input.mousePosition))
 		{
-			if (Players[7].active == aa)
+			if (Players[7].active)
 			{
 				if (dinheiro >= PlayerPrice[7])
 				{
@@ -179,7 +178,7 @@ public class PlayerUnlock : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(0) && Players[8].HitTest(Input.mousePosition))
 		{
-			if (Players[8].active == aa)
+			if (Players[8].active)
 			{
 				if (dinheiro >= PlayerPrice[8])
 				{
@@ -193,7 +192,7 @@ public class PlayerUnlock : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(0) && Players[9].HitTest(Input.mousePosition))
 		{
-			if (Players[9].active == aa)
+			if (Players[9].active)
 			{
 				if (dinheiro >= PlayerPrice[9])
 				{
