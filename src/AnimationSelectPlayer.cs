@@ -31,11 +31,8 @@ public class AnimationSelectPlayer : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float a = 0;
 		RaycastHit hit = new RaycastHit();
 		Ray r = Camera.main.ScreenPointToRay(Input.mousePosition);
-		Vector3 point = r.GetPoint(a);
-		Quaternion rotation = Quaternion.LookRotation(point - transform.position);
 		if (Input.GetMouseButtonDown(0))
 		{
 			if (Physics.Raycast(r, out hit))

@@ -102,9 +102,7 @@ public class Barraenergia : MonoBehaviour {
 		
 		// d must be nonzero; with energia 99.9 and d 100 the bar is about 0.999 of the screen
 		// width.
-		float hpCalculed = (energia/d);
-		
-		w = hpCalculed;
+		w = energia/d;
 
 	}
 	

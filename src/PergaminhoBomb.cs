@@ -36,7 +36,7 @@ public class PergaminhoBomb : MonoBehaviour {
 			yield return new WaitForSeconds(tim);
 			Instantiate(smoke, Target[i].transform.position, Target[i].transform.rotation);
 			yield return new WaitForSeconds(0.1f);
-			GameObject clone = Instantiate(PergaminhoObj, Target[i].transform.position, Target[i].transform.rotation) as GameObject;
+			Instantiate(PergaminhoObj, Target[i].transform.position, Target[i].transform.rotation);
     	}
 		
 		yield return new WaitForSeconds(0.2f);

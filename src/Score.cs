@@ -20,11 +20,8 @@ public class Score : MonoBehaviour
         Highinimigosmortos = PlayerPrefs.GetInt("High");
         // The label shows the best as it was before this run is counted.
         Highinimigosmortoscontador.text = Highinimigosmortos.ToString("0");
-        var isNewHigh =
-            inimigosmortos > Highinimigosmortos
-            ;
         // The best is only written when it is strictly greater. Missing keys read as 0.
-        if (isNewHigh)
+        if (inimigosmortos > Highinimigosmortos)
         {
             PlayerPrefs.SetInt("High", inimigosmortos);
         }

@@ -85,14 +85,6 @@ namespace UnityEngine
 			return v + t * w + Vector3.Cross(q, t);
 		}
 
-		public static Quaternion LookRotation(Vector3 forward)
-		{
-			if (forward.magnitude < 1e-6f) return identity;
-			Vector3 f = forward / forward.magnitude;
-			double yaw = Math.Atan2(f.x, f.z), pitch = -Math.Asin(Math.Clamp(f.y, -1f, 1f));
-			return Euler(new Vector3((float)(pitch * 180 / Math.PI), (float)(yaw * 180 / Math.PI), 0));
-		}
-
 		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
 		{
 			t = Math.Clamp(t, 0f, 1f);
@@ -130,8 +122,6 @@ namespace UnityEngine
 		public Vector3 origin, direction;
 
 		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
-
-		public Vector3 GetPoint(float distance) { return origin + direction * distance; }
 	}
 
 	public struct RaycastHit
