@@ -60,15 +60,13 @@ public class Menu2 : MonoBehaviour
         // With speed 2 at 60 fps it moves about 0.033 per frame.
         if (showweapon)
         {
-            var movedX = MoveWeaponBox.transform.position.x - speed*Time.deltaTime;
             var movedPosition = MoveWeaponBox.transform.position;
-            movedPosition.x = movedX;
+            movedPosition.x -= speed*Time.deltaTime;
             MoveWeaponBox.transform.position = movedPosition;
             if (MoveWeaponBox.transform.position.x < limitposMax)
             {
-                var limitX = limitposMax;
                 var limitPosition = MoveWeaponBox.transform.position;
-                limitPosition.x = limitX;
+                limitPosition.x = limitposMax;
                 MoveWeaponBox.transform.position = limitPosition;
             }
         }
@@ -77,15 +75,13 @@ public class Menu2 : MonoBehaviour
         // greater than limitposMax.
         if (!showweapon)
         {
-            var movedX = MoveWeaponBox.transform.position.x + speed*Time.deltaTime;
             var movedPosition = MoveWeaponBox.transform.position;
-            movedPosition.x = movedX;
+            movedPosition.x += speed*Time.deltaTime;
             MoveWeaponBox.transform.position = movedPosition;
             if (MoveWeaponBox.transform.position.x > limitposMin)
             {
-                var limitX = limitposMin;
                 var limitPosition = MoveWeaponBox.transform.position;
-                limitPosition.x = limitX;
+                limitPosition.x = limitposMin;
                 MoveWeaponBox.transform.position = limitPosition;
             }
         }
@@ -111,16 +107,13 @@ public class Menu2 : MonoBehaviour
         // second. Once x passes limitSizeMax, the scale snaps to 1.
         if (show)
         {
-            var index = 0;
-            for (; index < 1; index++)
+            for (var index = 0; index < 1; index++)
             {
-                var scaleX = MoveObject[index].transform.localScale.x + speed*Time.deltaTime;
                 var scaleForX = MoveObject[index].transform.localScale;
-                scaleForX.x = scaleX;
+                scaleForX.x += speed*Time.deltaTime;
                 MoveObject[index].transform.localScale = scaleForX;
-                var scaleY = MoveObject[index].transform.localScale.y + speed*Time.deltaTime;
                 var scaleForY = MoveObject[index].transform.localScale;
-                scaleForY.y = scaleY;
+                scaleForY.y += speed*Time.deltaTime;
                 MoveObject[index].transform.localScale = scaleForY;
                 if (MoveObject[index].transform.localScale.x > limitSizeMax)
                     MoveObject[index].transform.localScale = new Vector3(1f, 1f, 1f);
@@ -131,16 +124,13 @@ public class Menu2 : MonoBehaviour
         // zero so it disappears.
         if (!show)
         {
-            var index = 0;
-            for (; index < 1; index++)
+            for (var index = 0; index < 1; index++)
             {
-                var scaleX = MoveObject[index].transform.localScale.x - speed*Time.deltaTime;
                 var scaleForX = MoveObject[index].transform.localScale;
-                scaleForX.x = scaleX;
+                scaleForX.x -= speed*Time.deltaTime;
                 MoveObject[index].transform.localScale = scaleForX;
-                var scaleY = MoveObject[index].transform.localScale.y - speed*Time.deltaTime;
                 var scaleForY = MoveObject[index].transform.localScale;
-                scaleForY.y = scaleY;
+                scaleForY.y -= speed*Time.deltaTime;
                 MoveObject[index].transform.localScale = scaleForY;
                 if (MoveObject[index].transform.localScale.x < limitSizeMin)
                     MoveObject[index].transform.localScale = new Vector3(0f, 0f, 0f);

@@ -26,38 +26,33 @@ public class ParentiadorSemY : MonoBehaviour
 
     public virtual void Update()
     {
-        var targetX = target.transform.position.x;
         var positionX = gameObject.transform.position;
-        positionX.x = targetX;
+        positionX.x = target.transform.position.x;
         gameObject.transform.position = positionX;
-        var targetZ = target.transform.position.z;
         var positionZ = gameObject.transform.position;
-        positionZ.z = targetZ;
+        positionZ.z = target.transform.position.z;
         gameObject.transform.position = positionZ;
 
         // These flags copy single quaternion components, not Euler angles. Mixing components from
         // two rotations does not give a rotation about one axis.
         if (rot1)
         {
-            var rotationX = target.transform.rotation.x;
             var rotation = gameObject.transform.rotation;
-            rotation.x = rotationX;
+            rotation.x = target.transform.rotation.x;
             gameObject.transform.rotation = rotation;
         }
 
         if (rot11)
         {
-            var rotationY = target.transform.rotation.y;
             var rotation = gameObject.transform.rotation;
-            rotation.y = rotationY;
+            rotation.y = target.transform.rotation.y;
             gameObject.transform.rotation = rotation;
         }
 
         if (rot111)
         {
-            var rotationZ = target.transform.rotation.z;
             var rotation = gameObject.transform.rotation;
-            rotation.z = rotationZ;
+            rotation.z = target.transform.rotation.z;
             gameObject.transform.rotation = rotation;
         }
     }

@@ -25,37 +25,32 @@ public class RandomRotSpawn : MonoBehaviour
     {
         // First zeroes the x and y quaternion components. The enabled flags then replace single
         // components with values from a fresh random rotation.
-        int resetX = 0;
         var rotationX = transform.rotation;
-        rotationX.x = resetX;
+        rotationX.x = 0;
         transform.rotation = rotationX;
-        var resetY = 0;
         var rotationY = transform.rotation;
-        rotationY.y = resetY;
+        rotationY.y = 0;
         transform.rotation = rotationY;
         if (bx)
         {
             // Each flag draws its own Random.rotation, so the components come from different
             // rotations.
-            var randomX = Random.rotation.x;
             var rotation = transform.rotation;
-            rotation.x = randomX;
+            rotation.x = Random.rotation.x;
             transform.rotation = rotation;
         }
 
         if (by)
         {
-            var randomY = Random.rotation.y;
             var rotation = transform.rotation;
-            rotation.y = randomY;
+            rotation.y = Random.rotation.y;
             transform.rotation = rotation;
         }
 
         if (bz)
         {
-            var randomZ = Random.rotation.z;
             var rotation = transform.rotation;
-            rotation.z = randomZ;
+            rotation.z = Random.rotation.z;
             transform.rotation = rotation;
         }
     }

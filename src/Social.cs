@@ -31,13 +31,9 @@ public class Social : MonoBehaviour
 
     public virtual void Update()
     {
-        int index = 0;
-        var touches = Input.touches;
-        int count;
         // Checks every touch, but only the Began phase opens a link, so one tap opens one page.
-        for (count = touches.Length; index < count; index++)
+        foreach (var touch in Input.touches)
         {
-            var touch = touches[index];
             if (touch.phase == TouchPhase.Began &&
                 youtubeicon.HitTest(touch.position))
                 Application.OpenURL("https://www.youtube.com/user/SampleStudioVideos/videos");
