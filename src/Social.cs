@@ -21,8 +21,7 @@ public class Social : MonoBehaviour
 
     public virtual void Awake()
     {
-        // -1 is SleepTimeout.NeverSleep, which keeps the screen on during play.
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
     }
 
     public virtual void Start()
