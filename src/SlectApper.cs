@@ -73,7 +73,7 @@ public class SlectApper : MonoBehaviour
                 if (selected[0])
                 {
                     i = 0;
-                    StartCoroutine_Auto(ApperSelected());
+                    StartCoroutine(ApperSelected());
                     PlayerPrefs.SetInt("PlayerSelecionado", 0);
                 }
             }
@@ -84,7 +84,7 @@ public class SlectApper : MonoBehaviour
                 if (selected[1])
                 {
                     i = 1;
-                    StartCoroutine_Auto(ApperSelected());
+                    StartCoroutine(ApperSelected());
                     PlayerPrefs.SetInt("PlayerSelecionado", 1);
                 }
             }
@@ -95,7 +95,7 @@ public class SlectApper : MonoBehaviour
                 if (selected[2])
                 {
                     i = 2;
-                    StartCoroutine_Auto(ApperSelected());
+                    StartCoroutine(ApperSelected());
                     PlayerPrefs.SetInt("PlayerSelecionado", 2);
                 }
             }
@@ -106,7 +106,7 @@ public class SlectApper : MonoBehaviour
                 if (selected[3])
                 {
                     i = 3;
-                    StartCoroutine_Auto(ApperSelected());
+                    StartCoroutine(ApperSelected());
                     PlayerPrefs.SetInt("PlayerSelecionado", 3);
                 }
             }
@@ -117,7 +117,7 @@ public class SlectApper : MonoBehaviour
                 if (selected[4])
                 {
                     i = 4;
-                    StartCoroutine_Auto(ApperSelected());
+                    StartCoroutine(ApperSelected());
                     PlayerPrefs.SetInt("PlayerSelecionado", 4);
                 }
             }
@@ -128,7 +128,7 @@ public class SlectApper : MonoBehaviour
                 if (selected[5])
                 {
                     i = 5;
-                    StartCoroutine_Auto(ApperSelected());
+                    StartCoroutine(ApperSelected());
                     PlayerPrefs.SetInt("PlayerSelecionado", 5);
                 }
             }
@@ -139,7 +139,7 @@ public class SlectApper : MonoBehaviour
                 if (selected[6])
                 {
                     i = 6;
-                    StartCoroutine_Auto(ApperSelected());
+                    StartCoroutine(ApperSelected());
                     PlayerPrefs.SetInt("PlayerSelecionado", 6);
                 }
             }

@@ -98,7 +98,6 @@ namespace UnityEngine
 		internal bool awoken, started;
 
 		public void StartCoroutine(IEnumerator routine) { Engine.StartCoroutine(this, routine); }
-		public void StartCoroutine_Auto(IEnumerator routine) { StartCoroutine(routine); }
 	}
 
 	public class Transform : Component
