@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Random = UnityEngine.Random;
 
 /// <summary>
 /// Main menu controller. It toggles a sliding weapon panel and a scaling popup, and loads scenes or
